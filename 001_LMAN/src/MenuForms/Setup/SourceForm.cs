@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using LMAN.MenuForms.Setup.LAN.ServerRecords;
-using LMAN.MenuForms.Setup.LAN.ServerRecords.Helper.Brands;
 using LMANHelper;
 using LMANHelper.MultiLanguageHelper;
 using System.Threading.Tasks;

@@ -1,5 +1,5 @@
 using LMANHelper;
-using LMANHelper.ConfigParameters;
+using static LMANHelper.ConfigParameters;
 using System;
 using System.ComponentModel;
 using System.Drawing;
