@@ -34,6 +34,7 @@ static class TestEnv
     public static ConfigParameters Fresh()
     {
         Helper.isStarted = false;
+        StopService();
         File.Delete(Configurations.ConfigFileNameAndPath);
         Configurations.ReadConfigParametersFromFile();
         Configurations.ReadConfigParametersFromFile();
@@ -140,8 +141,12 @@ sealed class Dialogs : IDisposable
             return;
         }
         Seen.Add(form.GetType().Name);
-        if (OnDialog == null || !OnDialog(form))
-            form.Close();
+        // Run from the message loop, not from this tick, so that a message box it opens is answered too.
+        form.BeginInvoke((Action)(() =>
+        {
+            if (OnDialog == null || !OnDialog(form))
+                form.Close();
+        }));
     }
 
     public void Dispose()
