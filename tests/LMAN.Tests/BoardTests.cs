@@ -59,7 +59,7 @@ public class BoardTests
             Assert.Equal(51114, Configurations.con.UIClient.Port);
             Assert.Equal("No source has been recorded.", Label(board, "serviceStatusLabel").Text);
             Assert.Equal("START", TestEnv.Get<Button>(board, "startStopButton").Text);
-            board.Close();
+            TestEnv.Close(board);
         }
     }
 
@@ -98,7 +98,7 @@ public class BoardTests
             TestEnv.Pump(() => false, 1000);
             Assert.Equal(2, Rows(board).Items.Count);
 
-            board.Close();
+            TestEnv.Close(board);
             Assert.False(Helper.IsLmanServiceRunning);
         }
     }
@@ -133,7 +133,7 @@ public class BoardTests
             Assert.Equal("line 1002", Rows(board).Items[0].SubItems[4].Text);
             Assert.Equal("line 2", Rows(board).Items[1000].SubItems[4].Text);
             Assert.Equal("1002", Label(board, "toolStripMessageCount").Text);
-            board.Close();
+            TestEnv.Close(board);
         }
     }
 
@@ -158,7 +158,7 @@ public class BoardTests
             Assert.False(Helper.IsLmanServiceRunning);
             Assert.False(Helper.isStarted);
             Assert.Equal("START", TestEnv.Get<Button>(board, "startStopButton").Text);
-            board.Close();
+            TestEnv.Close(board);
         }
         SimpleBoard.check = true;
     }

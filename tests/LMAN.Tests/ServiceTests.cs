@@ -56,6 +56,7 @@ public class ServiceTests
         Helper.ExecuteClientDisconnect();
         Assert.True(disconnected.WaitOne(5000));
         TestEnv.StopService();
+        TestEnv.Close(window);
     }
 
     [Fact]

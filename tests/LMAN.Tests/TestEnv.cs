@@ -68,6 +68,18 @@ static class TestEnv
             Helper.stopService("LMANService");
     }
 
+    /// <summary>Closes the receiver's socket, which nothing in the program closes before it ends.</summary>
+    public static void Close(LMANService.LogWorker.UdpReceiver receiver)
+    {
+        Field<System.Net.Sockets.UdpClient>(receiver, "client").Close();
+    }
+
+    public static void Close(LMAN.SimpleBoard board)
+    {
+        board.Close();
+        Close(Field<LMANService.LogWorker.UdpReceiver>(board, "udpForClient"));
+    }
+
     public static string Log()
     {
         string file = Configurations.AppMainPath + "\\ServerLog.txt";
