@@ -80,6 +80,20 @@ static class TestEnv
         Close(Field<LMANService.LogWorker.UdpReceiver>(board, "udpForClient"));
     }
 
+    /// <summary>
+    /// Puts a program of that name first on PATH that writes its arguments to the file returned.
+    /// </summary>
+    public static string Fake(string program)
+    {
+        string folder = Path.Combine(Path.GetTempPath(), "fake-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(folder);
+        string script = Path.Combine(folder, program);
+        File.WriteAllText(script, "#!/bin/sh\necho \"$@\" > " + folder + "/args\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+        return Path.Combine(folder, "args");
+    }
+
     public static string Log()
     {
         string file = Configurations.AppMainPath + "\\ServerLog.txt";

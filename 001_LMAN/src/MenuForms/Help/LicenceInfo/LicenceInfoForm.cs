@@ -21,7 +21,7 @@ namespace LMAN.MenuForms.Help.LicenceInfo
         {
             centerText.Text = MLangHelper.GetTranslate("LicenceInfoBoard_LicenceInfo");
             nameText.Text = MLangHelper.GetTranslate("Licence_nameText");
-            company.Text = MLangHelper.GetTranslate("Licence_nameText");
+            company.Text = MLangHelper.GetTranslate("Licence_companyText");
             emailText.Text = MLangHelper.GetTranslate("Licence_emailText");
             expriceText.Text = MLangHelper.GetTranslate("Licence_expriceText");
             totalText.Text = MLangHelper.GetTranslate("Licence_totalText");
@@ -37,10 +37,10 @@ namespace LMAN.MenuForms.Help.LicenceInfo
                 AppCheck.InfoCheck();
             });
             // The licence fields are stored encrypted and are decrypted on every load; only the
-            // plain text reaches the labels.
+            // plain text reaches the labels. The unset e-mail placeholder is shown empty.
             nameValue.Text = sec.DecryptStr(Configurations.con.Name);
             companyValue.Text = sec.DecryptStr(Configurations.con.Company);
-            emailValue.Text = sec.DecryptStr(Configurations.con.Email);
+            emailValue.Text = Configurations.con.Email == new ConfigParameters().Email ? "" : sec.DecryptStr(Configurations.con.Email);
             expriceValue.Text = sec.DecryptStr(Configurations.con.ExpriceDate);
             totalValue.Text = sec.DecryptStr(Configurations.con.Total);
             useValue.Text = sec.DecryptStr(Configurations.con.Use);
