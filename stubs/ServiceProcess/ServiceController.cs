@@ -3,7 +3,6 @@
 // stubs/bin/sc registers and starts, kept in one state folder: $LMAN_SC_STATE, else /tmp/lman-sc.
 // Per service NAME: NAME.binpath (registered), NAME.pid (process started by "sc start") and
 // NAME.commands (custom commands handed to the running service, one number a line).
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading;
