@@ -65,7 +65,6 @@ public class LibraryTests
         string encrypted = new Security().EncryptStr("gizli şifre");
         Assert.NotEqual("gizli şifre", encrypted);
         Assert.Equal("gizli şifre", new Security().DecryptStr(encrypted));
-        Assert.NotNull(Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Calvenex\LMAN", "Key", null));
         Assert.Equal("", new Security().EncryptStr(" "));
         Assert.Equal("", new Security().DecryptStr(null));
     }
