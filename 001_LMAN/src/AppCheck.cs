@@ -30,7 +30,7 @@ namespace LMAN
         /// <summary>
         /// The stored licence, decrypted; the constructor's placeholders stay as they are.
         /// </summary>
-        public static ConfigParameters StoredLicence()
+        static ConfigParameters StoredLicence()
         {
             ConfigParameters con = Configurations.con;
             ConfigParameters licence = new ConfigParameters { Name = sec.DecryptStr(con.Name), Company = sec.DecryptStr(con.Company), Key = sec.DecryptStr(con.Key) };
