@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using LMANHelper;
 
 namespace LMAN
 {
@@ -10,6 +11,8 @@ namespace LMAN
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // SimpleBoard translates its texts when it is made, so the saved language is read first.
+            Configurations.ReadConfigParametersFromFile();
             Application.Run(new SimpleBoard());
         }
     }

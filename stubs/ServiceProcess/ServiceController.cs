@@ -26,9 +26,10 @@ namespace System.ServiceProcess
             }
         }
 
+        /// <summary>The name matches a registered service without regard to case, as on Windows.</summary>
         public ServiceController(string name)
         {
-            ServiceName = name;
+            ServiceName = Registered().FirstOrDefault(n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)) ?? name;
             Refresh();
         }
 
@@ -38,11 +39,14 @@ namespace System.ServiceProcess
 
         public static ServiceController[] GetServices()
         {
+            return Registered().Select(n => new ServiceController(n)).ToArray();
+        }
+
+        private static string[] Registered()
+        {
             if (!Directory.Exists(StateFolder))
-                return new ServiceController[0];
-            return Directory.GetFiles(StateFolder, "*.binpath")
-                .Select(f => new ServiceController(Path.GetFileNameWithoutExtension(f)))
-                .ToArray();
+                return new string[0];
+            return Directory.GetFiles(StateFolder, "*.binpath").Select(Path.GetFileNameWithoutExtension).ToArray();
         }
 
         public void Refresh()

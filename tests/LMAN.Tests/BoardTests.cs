@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -60,6 +61,25 @@ public class BoardTests
             Assert.Equal("No source has been recorded.", Label(board, "serviceStatusLabel").Text);
             Assert.Equal("START", TestEnv.Get<Button>(board, "startStopButton").Text);
             TestEnv.Close(board);
+
+            // A new start through Program.Main shows the saved language in the main window.
+            Configurations.con.Language = "tr";
+            Configurations.SaveConfigParametersToFile();
+            Configurations.con = new ConfigParameters();
+            string setup = null;
+            System.Windows.Forms.Timer shown = new System.Windows.Forms.Timer { Interval = 100 };
+            shown.Tick += (s, e) =>
+            {
+                board = Application.OpenForms.OfType<SimpleBoard>().FirstOrDefault();
+                if (board == null || TestEnv.Field<UdpReceiver>(board, "udpForClient") == null)
+                    return;
+                shown.Stop();
+                setup = TestEnv.Field<ToolStripMenuItem>(board, "applicationToolStripMenuItem").Text;
+                TestEnv.Close(board);
+            };
+            shown.Start();
+            typeof(SimpleBoard).Assembly.GetType("LMAN.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            Assert.Equal("Kurulum", setup);
         }
     }
 

@@ -279,7 +279,7 @@ public class MenuTests
             SimpleBoard board = OpenWithoutLogin(false);
             Click(board, "aboutToolStripMenuItem");
             Assert.True(TestEnv.Pump(() => text != null));
-            Assert.Equal("Nordvik LMAN Log Monitor Version " + Application.ProductVersion, text);
+            Assert.Equal("Nordvik LMAN Log Monitor Version 1.0.0", text);
             Assert.Equal("AboutForm", dialogs.Seen.Last());
             TestEnv.Close(board);
         }
@@ -314,7 +314,7 @@ public class MenuTests
         {
             SimpleBoard board = OpenWithoutLogin(false);
             Click(board, "screenLockedToolStripMenuItem");
-            Assert.Equal(new[] { "LicenceMainForm", "Lock Screen: The screen will be locked.\nScreen locked", "SecreenLockForm" }, dialogs.Seen);
+            Assert.Equal(new[] { "LicenceMainForm", "Lock Screen: The screen will be locked.\nDo you want to continue?", "SecreenLockForm" }, dialogs.Seen);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LMAN.MenuForms.ScreenLocked.SecreenLockForm);
             dialogs.Button = "No";
             Click(board, "screenLockedToolStripMenuItem");

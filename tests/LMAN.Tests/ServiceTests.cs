@@ -57,6 +57,14 @@ public class ServiceTests
         Assert.True(disconnected.WaitOne(5000));
         TestEnv.StopService();
         TestEnv.Close(window);
+
+        // The signer is registered as IpLogImzalayici; ManuelTimeStamp names it IPLogImzalayici.
+        Process.Start(new ProcessStartInfo("sc", "create IpLogImzalayici binPath= \"" + Path.Combine(TestEnv.Bin, "LMANService.exe") + "\"") { UseShellExecute = false }).WaitForExit();
+        Helper.startService("IpLogImzalayici");
+        Helper.ManuelTimeStamp();
+        Helper.stopService("IpLogImzalayici");
+        Helper.deleteService("IpLogImzalayici");
+        Assert.Equal("129\n", File.ReadAllText(Path.Combine(TestEnv.State, "IpLogImzalayici.commands")));
     }
 
     [Fact]
