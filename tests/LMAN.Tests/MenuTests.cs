@@ -302,11 +302,13 @@ public class MenuTests
     [Fact]
     public void ScreenLock_AskedFirst_ThenTheOverlayClosesFromItsExitItem()
     {
+        string lockedText = null;
         Func<Form, bool> unlock = form =>
         {
             if (!(form is LMAN.MenuForms.ScreenLocked.SecreenLockForm))
                 return false;
             Assert.Equal(0.7, form.Opacity, 2);
+            lockedText = ((LMAN.MenuForms.ScreenLocked.SecreenLockForm)form).screenLocketText.Text;
             TestEnv.Field<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
             return true;
         };
@@ -314,7 +316,8 @@ public class MenuTests
         {
             SimpleBoard board = OpenWithoutLogin(false);
             Click(board, "screenLockedToolStripMenuItem");
-            Assert.Equal(new[] { "LicenceMainForm", "Lock Screen: The screen will be locked.\nDo you want to continue?", "SecreenLockForm" }, dialogs.Seen);
+            Assert.Equal(new[] { "LicenceMainForm", "Lock Screen: The screen will be locked.\nTo continue, right-click and choose Exit.", "SecreenLockForm" }, dialogs.Seen);
+            Assert.Equal("To continue, right-click and choose Exit.", lockedText);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is LMAN.MenuForms.ScreenLocked.SecreenLockForm);
             dialogs.Button = "No";
             Click(board, "screenLockedToolStripMenuItem");
