@@ -320,7 +320,7 @@ namespace LMAN
             // startupSettingToolStripMenuItem
             // 
             this.startupSettingToolStripMenuItem.Name = "startupSettingToolStripMenuItem";
-            this.startupSettingToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.S;
+            this.startupSettingToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.Alt | System.Windows.Forms.Keys.T;
             this.startupSettingToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
             this.startupSettingToolStripMenuItem.Text = "Startup Setting";
             this.startupSettingToolStripMenuItem.Click += new System.EventHandler(this.startupSettingToolStripMenuItem_Click);

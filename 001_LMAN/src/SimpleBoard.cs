@@ -47,7 +47,7 @@ namespace LMAN
 
         private void TranslateUI()
         {
-            startStopButton.Text = MLangHelper.GetTranslate("start");
+            startStopButton.Text = MLangHelper.GetTranslate(Helper.isStarted ? "stop" : "start");
             applicationToolStripMenuItem.Text = MLangHelper.GetTranslate("SimpleBoard_setup");
             lanToolStripMenuItem.Text = MLangHelper.GetTranslate("SimpleBoard_lan");
             sourceToolStripMenuItem.Text = MLangHelper.GetTranslate("SimpleBoard_source");
@@ -402,6 +402,8 @@ namespace LMAN
         /// </summary>
         private void ChangeStatusLabel(System.Drawing.Icon icon, String text, GUIErrors errorCode)
         {
+            // The bitmap drawn for the previous status is released once it is replaced.
+            Image previous = this.serviceStatusLabel.Image;
             clearServiceStatusLabel();
             if (icon == null)
             {
@@ -409,7 +411,9 @@ namespace LMAN
             }
             else
             {
-                Bitmap image = new Icon(icon, 16, 16).ToBitmap();
+                Bitmap image;
+                using (Icon small = new Icon(icon, 16, 16))
+                    image = small.ToBitmap();
                 this.serviceStatusLabel.ImageAlign = ContentAlignment.MiddleLeft;
                 this.serviceStatusLabel.Image = image;
             }
@@ -417,6 +421,7 @@ namespace LMAN
             this.serviceStatusLabel.TextAlign = ContentAlignment.MiddleRight;
             this.serviceStatusLabel.Text = text;
             this.serviceStatusLabel.Tag = errorCode;
+            previous?.Dispose();
         }
 
         /// <summary>
@@ -525,15 +530,11 @@ namespace LMAN
         }
 
         /// <summary>
-        /// The controls are cleared and InitializeComponent is run again, which replaces every
-        /// designer field. TranslateUI then reapplies the texts in the new language.
+        /// TranslateUI reapplies the texts in the new language to the controls in place, so the
+        /// lines shown, the status and the start state stay.
         /// </summary>
         private void Form_LanguageChanged(object sender, EventArgs e)
         {
-            //controls deleted
-            this.Controls.Clear();
-            //controls were inited again
-            InitializeComponent();
             //translate
             TranslateUI();
         }

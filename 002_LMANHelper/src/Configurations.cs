@@ -41,9 +41,8 @@ namespace LMANHelper
         {
             try
             {
-                // The defaults are written to disk but not assigned to con, so con stays at
-                // constructor values until the file is read back.
-                string serializedData = JsonConvert.SerializeObject(new ConfigParameters
+                // The defaults are assigned to con as well as written to disk.
+                string serializedData = JsonConvert.SerializeObject(con = new ConfigParameters
                 {
                     SourcesToListen = new List<ConfigParameters.IPAndPort>{
 
@@ -161,9 +160,8 @@ namespace LMANHelper
                 {
                     // StreamWriter overwrites the whole file, so a failed write after opening can
                     // leave it truncated.
-                    StreamWriter sw = new StreamWriter(fileNameAndPath);
-                    sw.Write(str);
-                    sw.Close();
+                    using (StreamWriter sw = new StreamWriter(fileNameAndPath))
+                        sw.Write(str);
                 }
                 catch (Exception ex)
                 {
@@ -178,9 +176,8 @@ namespace LMANHelper
             string x = "";
             try
             {
-                StreamReader sr = new StreamReader(Configurations.ConfigFileNameAndPath);
-                x = sr.ReadToEnd();
-                sr.Close();
+                using (StreamReader sr = new StreamReader(Configurations.ConfigFileNameAndPath))
+                    x = sr.ReadToEnd();
             }
             catch (Exception ex)
             {

@@ -86,8 +86,7 @@ namespace LMANHelper
         {
             try
             {
-                // Only the first disk's serial is returned; on error the exception message is
-                // returned in its place, so callers cannot tell a serial from a failure.
+                // Only the first disk's serial is returned; on error an empty string is returned.
                 ManagementObjectSearcher objCIM = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
                 ManagementObjectCollection diskHCollection = objCIM.Get();
                 string Disk_No = "";
@@ -101,7 +100,7 @@ namespace LMANHelper
             }
             catch (Exception ex)
             {
-                return ex.Message.Trim().ToString();
+                return "";
             }
 
         }
@@ -204,9 +203,8 @@ namespace LMANHelper
             catch (Exception ex)
             {
                 LogIt(ex.ToString());
-                // On error the returned path starts with "Error", and callers concatenate it as a
-                // path.
-                return "Error" + ex.ToString();
+                // On error the result is empty, as when the service is not registered.
+                return "";
             }
 
         }
@@ -241,16 +239,17 @@ namespace LMANHelper
             {
                 LogIt(ex.ToString());
 
-                return "Error" + ex.ToString();
+                return "";
             }
 
         }
 
         public static void killService(string processName)
         {
-            // Throws NullReferenceException if no process has that name.
-            var pid = Process.GetProcessesByName(processName).FirstOrDefault().Id;
-            Interaction.Shell("taskkill /f /pid " + pid.ToString(), AppWinStyle.Hide, true, -1);
+            // Does nothing if no process has that name.
+            var process = Process.GetProcessesByName(processName).FirstOrDefault();
+            if (process != null)
+                Interaction.Shell("taskkill /f /pid " + process.Id.ToString(), AppWinStyle.Hide, true, -1);
         }
 
         public static void Archiver(DateTime lastHour)
@@ -339,16 +338,20 @@ namespace LMANHelper
             }
 
         }
-        /// <summary>
-        /// Unlike LogIt(string), this overload skips the mutex and concurrent calls may collide on
-        /// the file.
-        /// </summary>
         public static void LogIt(Object obj, string str)
         {
             string wholeStr = "";
             wholeStr += DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss:fff : ");
             wholeStr += (obj.GetType().AssemblyQualifiedName + str + Environment.NewLine);
-            File.AppendAllText(Configurations.AppMainPath + "\\ServerLog.txt", wholeStr);
+            mut.WaitOne();
+            try
+            {
+                File.AppendAllText(Configurations.AppMainPath + "\\ServerLog.txt", wholeStr);
+            }
+            finally
+            {
+                mut.ReleaseMutex();
+            }
         }
 
 
@@ -452,7 +455,7 @@ namespace LMANHelper
         public static void startService(string serviceName)
         {
             Interaction.Shell("sc start " + QuoteServiceName(serviceName), AppWinStyle.Hide, true, -1);
-            // WaitForStatus has no timeout here, so this blocks until the service starts.
+            // The wait ends after 30 seconds even if the service has not started.
             waitForServiceStatus(ServiceControllerStatus.Running, serviceName);
         }
         public static void stopService(string serviceName)
@@ -470,15 +473,24 @@ namespace LMANHelper
 
         private static ServiceControllerStatus getServiceStatus(string serviceName)
         {
-            ServiceController sc = new ServiceController(serviceName);
-            sc.Refresh();
-            return sc.Status;
+            using (ServiceController sc = new ServiceController(serviceName))
+            {
+                sc.Refresh();
+                return sc.Status;
+            }
         }
 
         private static void waitForServiceStatus(ServiceControllerStatus status, string serviceName)
         {
-            ServiceController sc = new ServiceController(serviceName);
-            sc.WaitForStatus(status);
+            try
+            {
+                using (ServiceController sc = new ServiceController(serviceName))
+                    sc.WaitForStatus(status, TimeSpan.FromSeconds(30));
+            }
+            catch (System.ServiceProcess.TimeoutException ex)
+            {
+                LogIt(ex.ToString());
+            }
         }
 
         private static void ExecuteCommandOnService(int command)
@@ -526,6 +538,7 @@ namespace LMANHelper
                 {
                     result = false;
                 }
+                sc.Dispose();
             }
             else
             {

@@ -54,11 +54,14 @@ namespace System.ServiceProcess
             Status = ProcessLives(ReadPid()) ? ServiceControllerStatus.Running : ServiceControllerStatus.Stopped;
         }
 
-        public void WaitForStatus(ServiceControllerStatus desiredStatus)
+        public void WaitForStatus(ServiceControllerStatus desiredStatus, TimeSpan timeout)
         {
+            DateTime end = DateTime.UtcNow + timeout;
             Refresh();
             while (Status != desiredStatus)
             {
+                if (DateTime.UtcNow >= end)
+                    throw new TimeoutException("Time out has expired and the operation has not been completed.");
                 Thread.Sleep(250);
                 Refresh();
             }
@@ -100,6 +103,13 @@ namespace System.ServiceProcess
             {
                 return false;
             }
+        }
+    }
+
+    public class TimeoutException : SystemException
+    {
+        public TimeoutException(string message) : base(message)
+        {
         }
     }
 }

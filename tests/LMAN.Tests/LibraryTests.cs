@@ -17,7 +17,8 @@ public class LibraryTests
         Configurations.con = new ConfigParameters();
         Configurations.ReadConfigParametersFromFile();
         Assert.True(File.Exists(Configurations.ConfigFileNameAndPath));
-        Assert.Null(Configurations.con.UIClient);
+        Assert.Equal(51114, Configurations.con.UIClient.Port);
+        Assert.Equal(514, Configurations.con.SyslogServerPort);
         Assert.DoesNotContain("UIClient", File.ReadAllText(Configurations.ConfigFileNameAndPath));
 
         Configurations.ReadConfigParametersFromFile();

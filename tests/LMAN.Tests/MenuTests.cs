@@ -109,6 +109,31 @@ public class MenuTests
         Assert.Equal(52116, Configurations.con.UIClient.Port);
         Assert.True(Helper.IsLmanServiceRunning);
         Assert.NotEqual(pid, File.ReadAllText(Path.Combine(TestEnv.State, "LMANService.pid")));
+
+        // Both ports changed: both saved, one restart. A program named sc first on PATH records
+        // each call and hands it on.
+        string path = Environment.GetEnvironmentVariable("PATH"), calls = Path.Combine(TestEnv.State, "sc.calls");
+        Directory.CreateDirectory(Path.Combine(TestEnv.State, "record"));
+        File.WriteAllText(Path.Combine(TestEnv.State, "record", "sc"), "#!/bin/sh\necho $1 >> " + calls + "\nPATH='" + path + "' exec sc \"$@\"\n");
+        System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(TestEnv.State, "record", "sc")).WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", Path.Combine(TestEnv.State, "record") + ":" + path);
+        try
+        {
+            LANForm both = new LANForm();
+            both.Show();
+            TestEnv.Get<TextBox>(both, "portNumberText").Text = "52117";
+            TestEnv.Get<TextBox>(both, "serverPortNumberText").Text = "52118";
+            TestEnv.Get<Button>(both, "saveButton").PerformClick();
+            Assert.False(both.Visible);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        Assert.Equal(new[] { "stop", "start" }, File.ReadAllLines(calls));
+        Configurations.ReadConfigParametersFromFile();
+        Assert.Equal(52117, Configurations.con.UIClient.Port);
+        Assert.Equal(52118, Configurations.con.UIServer.Port);
     }
 
     static void Fill(Form form, string name, string description, string ip, string mac, string brand = "Draytek")
@@ -135,6 +160,8 @@ public class MenuTests
             form.Show();
             Button add = TestEnv.Get<Button>(form, "addNewSourceButton");
             add.PerformClick();
+            Fill(form, "r2", "d", "10.0.0.2", "0011:22");
+            add.PerformClick();
             TextBox port = TestEnv.Get<TextBox>(form, "sourcePortNumberText");
             foreach (string[] row in new[] {
                 new[] { new string('n', 51), "d", "10.0.0.2", "514" },
@@ -152,6 +179,7 @@ public class MenuTests
                 add.PerformClick();
             }
             Assert.Equal(new[] {
+                "Error: Please fill in every field.",
                 "Error: Please fill in every field.",
                 "Error: The source name can be at most 50 characters.",
                 "Error: The source description can be at most 200 characters.",
@@ -173,10 +201,12 @@ public class MenuTests
         con.SourcesToListen.Add(TestEnv.Source("r1", "10.0.0.1"));
         con.SourcesToListen.Add(TestEnv.Source("r2", "10.0.0.2"));
         Configurations.SaveConfigParametersToFile();
+        int models = 0;
         Func<Form, bool> edit = form =>
         {
             if (!(form is EditSelectedSourceForm))
                 return false;
+            models = TestEnv.Get<ComboBox>(form, "modelNameCombo").Items.Count;
             TestEnv.Get<TextBox>(form, "sourceDescriptionText").Text = "edited";
             TestEnv.Get<Button>(form, "editSourceButton").PerformClick();
             return true;
@@ -192,6 +222,7 @@ public class MenuTests
             List<ConfigParameters.IPAndPort> sources = Configurations.con.SourcesToListen;
             Assert.Equal(new[] { "r2", "r1" }, sources.Select(s => s.ServerName));
             Assert.Equal("edited", sources[1].ServerDescription);
+            Assert.Equal(con.BrandList["Draytek"].Count, models);
 
             list.Items[0].Selected = true;
             TestEnv.Get<Button>(form, "removeSelectedSourceButton").PerformClick();
@@ -252,10 +283,12 @@ public class MenuTests
         };
         using (Dialogs dialogs = new Dialogs("OK", turkish))
         {
-            SimpleBoard board = OpenWithoutLogin(false);
-            Assert.Equal("START", TestEnv.Get<Button>(board, "startStopButton").Text);
+            SimpleBoard board = OpenWithoutLogin(true, TestEnv.Source("r1", "127.0.0.1"));
+            Button button = TestEnv.Get<Button>(board, "startStopButton");
+            Assert.Equal("STOP", button.Text);
             Click(board, "userSettingsToolStripMenuItem");
-            Assert.Equal("BAŞLAT", TestEnv.Get<Button>(board, "startStopButton").Text);
+            Assert.Same(button, TestEnv.Get<Button>(board, "startStopButton"));
+            Assert.Equal("DURDUR", button.Text);
             Assert.Equal("Kurulum", TestEnv.Field<ToolStripMenuItem>(board, "applicationToolStripMenuItem").Text);
             Assert.Equal("Bilgi: Kullanıcı ayarları kaydedildi.", dialogs.Seen.Last());
             TestEnv.Close(board);

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.ServiceProcess;
 using System.Threading;
+using System.Threading.Tasks;
 using Xunit;
 
 public class ServiceTests
@@ -36,6 +37,14 @@ public class ServiceTests
         Assert.Equal(ServiceControllerStatus.Stopped, Helper.LMANServiceStatus);
         Helper.deleteService("LMANService");
         Assert.False(Helper.IsLMANServiceInstalled);
+
+        // A service whose program fails at once never runs; the wait for it still ends.
+        Process.Start(new ProcessStartInfo("sc", "create Broken binPath= \"" + Path.Combine(TestEnv.Bin, "Broken.exe") + "\"") { UseShellExecute = false }).WaitForExit();
+        File.WriteAllText(Path.Combine(TestEnv.State, "Broken"), "#!/bin/sh\nexit 1\n");
+        Process.Start("chmod", "+x " + Path.Combine(TestEnv.State, "Broken")).WaitForExit();
+        Assert.True(Task.Run(() => Helper.startService("Broken")).Wait(50000));
+        Assert.Contains("TimeoutException", TestEnv.Log());
+        Helper.deleteService("Broken");
     }
 
     [Fact]
@@ -73,6 +82,7 @@ public class ServiceTests
         TestEnv.StartService();
         Helper.killService("LMANService");
         Assert.True(TestEnv.Pump(() => !Helper.IsLmanServiceRunning));
+        Helper.killService("LMANService");
 
         Process signer = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(TestEnv.Bin, "LicenceServer.exe") + "\" http://127.0.0.1:18095/ service.exe") { UseShellExecute = false, RedirectStandardOutput = true });
         Thread.Sleep(500);

@@ -50,18 +50,18 @@ namespace LMANHelper.MultiLanguageHelper
                     case "tr":
                         navigator.MoveToChild("root", "");
                         // MoveToChild leaves the navigator in place when a node is missing, so an
-                        // unknown key returns the text of an outer node instead of null.
-                        navigator.MoveToChild(str, "");
+                        // unknown key returns null rather than the text of an outer node.
+                        if (!navigator.MoveToChild(str, "")) return null;
                         navigator.MoveToChild("tr", "");
                         return navigator.Value;
                     case "en":
                         navigator.MoveToChild("root", "");
-                        navigator.MoveToChild(str, "");
+                        if (!navigator.MoveToChild(str, "")) return null;
                         navigator.MoveToChild("en", "");
                         return navigator.Value;
                     default:
                         navigator.MoveToChild("root", "");
-                        navigator.MoveToChild(str, "");
+                        if (!navigator.MoveToChild(str, "")) return null;
                         navigator.MoveToChild("en", "");
                         return navigator.Value;
                 }

@@ -24,10 +24,12 @@ namespace LMAN.MenuForms.Help
         private void folderSelect_Click(object sender, EventArgs e)
         {
             // Cancelling the dialog keeps the previously chosen path.
-            FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+            using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog())
             {
-                this.pathText.Text = folderBrowserDialog.SelectedPath;
+                if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.pathText.Text = folderBrowserDialog.SelectedPath;
+                }
             }
         }
 
@@ -74,7 +76,7 @@ namespace LMAN.MenuForms.Help
             // ?. guards let a path with fewer than three parents add empty segments instead of
             // throwing.
             DirectoryInfo directory = new DirectoryInfo(Configurations.con.DestinationPath);
-            pathLabel.Text = directory.Parent?.Parent?.Parent + "\\" + directory.Parent?.Parent + "\\" + directory.Parent + "\\" + directory.Name;
+            pathLabel.Text = directory.Parent?.Parent?.Parent?.Name + "\\" + directory.Parent?.Parent?.Name + "\\" + directory.Parent?.Name + "\\" + directory.Name;
         }
     }
 }

@@ -203,6 +203,10 @@ namespace LMAN.MenuForms.Setup
         /// </summary>
         private void SourceForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Save is still enabled when edits were not saved; reading the file drops them from
+            // the shared configuration.
+            if (saveButton.Enabled)
+                Configurations.ReadConfigParametersFromFile();
             Task.Factory.StartNew(() =>
             {
                 AppCheck.BrandCheck();

@@ -47,6 +47,7 @@ namespace LMAN.MenuForms.Setup.LAN
             try
             {
                 portNumber = Int32.Parse(portNumberText.Text.Trim());
+                int serverPortNumber = Int32.Parse(serverPortNumberText.Text.Trim());
 
                 // An unchanged client port skips validation and saving entirely, so only edited
                 // ports are checked.
@@ -58,13 +59,18 @@ namespace LMAN.MenuForms.Setup.LAN
                         saveButton.Enabled = false;
                         Configurations.con = configParams;
                         Configurations.SaveConfigParametersToFile();
-                        statusLabel.Text = MLangHelper.GetTranslate("LANForm_serverRestarting");
-                        statusLabel.Refresh();
-                        Refresh();
-                        // The status text is painted before this call because the restart blocks
-                        // the UI thread and no later repaint would show it.
-                        Helper.RestartLMANService();
-                        Close();
+                        // A changed server port is saved by the step below, which then restarts the
+                        // service and closes the form once for both.
+                        if (serverPortNumber == configParams.UIServer.Port)
+                        {
+                            statusLabel.Text = MLangHelper.GetTranslate("LANForm_serverRestarting");
+                            statusLabel.Refresh();
+                            Refresh();
+                            // The status text is painted before this call because the restart
+                            // blocks the UI thread and no later repaint would show it.
+                            Helper.RestartLMANService();
+                            Close();
+                        }
                     }
                     else
                     {
@@ -72,8 +78,8 @@ namespace LMAN.MenuForms.Setup.LAN
                     }
                 }
 
-                // Reached only when the client step did not save, or when Close did not end this
-                // method; a client change that saves also closes the form.
+                // A client step that saved and closed leaves the server port unchanged, so nothing
+                // more happens here.
                 portNumber = Int32.Parse(serverPortNumberText.Text.Trim());
 
                 if (portNumber != configParams.UIServer.Port)

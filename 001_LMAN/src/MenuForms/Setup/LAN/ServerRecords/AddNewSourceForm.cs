@@ -41,10 +41,11 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords {
         #region Events
 
         private void addNewServerButton_Click(object sender, EventArgs e) {
-            // Every field is required. The MAC box uses ExcludePromptAndLiterals, so an untouched
-            // mask yields empty text. The port box is disabled but preset, so its default still
-            // passes this check.
-            if (String.IsNullOrEmpty(sourceNameText.Text) || String.IsNullOrEmpty(sourceDescriptionText.Text) || String.IsNullOrEmpty(sourceIPAddressText.Text) || String.IsNullOrEmpty(sourcePortNumberText.Text) || String.IsNullOrEmpty(macAddressText.Text) || String.IsNullOrEmpty(brandNameCombo.Text) || String.IsNullOrEmpty(modelNameCombo.Text)) {
+            // Every field is required, and a name or description of spaces counts as empty. The MAC
+            // box uses ExcludePromptAndLiterals, so an untouched mask yields empty text, and a
+            // partly filled mask is refused too. The port box is disabled but preset, so its
+            // default still passes this check.
+            if (String.IsNullOrWhiteSpace(sourceNameText.Text) || String.IsNullOrWhiteSpace(sourceDescriptionText.Text) || String.IsNullOrEmpty(sourceIPAddressText.Text) || String.IsNullOrEmpty(sourcePortNumberText.Text) || String.IsNullOrEmpty(macAddressText.Text) || !macAddressText.MaskCompleted || String.IsNullOrEmpty(brandNameCombo.Text) || String.IsNullOrEmpty(modelNameCombo.Text)) {
                 MessageBox.Show(this, MLangHelper.GetTranslate("AddNewSourceForm_emptyError"), MLangHelper.GetTranslate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_emptyError"));
                 return;
@@ -80,15 +81,16 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords {
                     Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_invalidSourcePort"));
                     return;
                 } else {
-                    // The duplicate test compares names and IPs as exact, case-sensitive strings.
+                    // The duplicate test compares the trimmed names and IPs as exact, case-sensitive
+                    // strings.
                     // The first existing source matching either one stops the add, and a name
                     // clash is reported before an IP clash.
                     foreach (IPAndPort prm in Configurations.con.SourcesToListen) {
-                        if (String.Equals(prm.ServerName, sourceNameText.Text)) {
+                        if (String.Equals(prm.ServerName, sourceNameText.Text.Trim())) {
                             MessageBox.Show(this, MLangHelper.GetTranslate("AddNewSourceForm_sourceNameAlreadyUsing"), MLangHelper.GetTranslate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_sourceNameAlreadyUsing"));
                             return;
-                        } else if (String.Equals(prm.IPAddress, sourceIPAddressText.Text)) {
+                        } else if (String.Equals(prm.IPAddress, sourceIPAddressText.Text.Trim())) {
                             MessageBox.Show(this, MLangHelper.GetTranslate("AddNewSourceForm_sourceIpAlreadyUsing"), MLangHelper.GetTranslate("Error"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                             Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_sourceIpAlreadyUsing"));
                             return;
@@ -102,8 +104,8 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords {
                         return;
                     } else {
                         // The array order is name, description, IP, port, MAC, brand, model, and
-                        // subscribers index into it by position. The trimmed values are sent, but
-                        // the length and duplicate checks above used the untrimmed text.
+                        // subscribers index into it by position. The trimmed values are sent; the
+                        // length checks above used the untrimmed text.
                         AddNewSourceEvent?.Invoke(this, new string[] { sourceNameText.Text.Trim(), sourceDescriptionText.Text.Trim(), sourceIPAddressText.Text.Trim(), sourcePortNumberText.Text.Trim(), macAddressText.Text.Trim(), brandNameCombo.Text.Trim(), modelNameCombo.Text.Trim() });
                         // The form closes only on success. Every failed check returns early and
                         // leaves the dialog open with the input intact.

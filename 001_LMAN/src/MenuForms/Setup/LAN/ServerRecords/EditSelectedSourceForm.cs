@@ -31,9 +31,11 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
             }
 
             // Setting SelectedItem raises SelectedIndexChanged, since the handler is wired in
-            // InitializeComponent. That handler enables the model combo and loads its items.
+            // InitializeComponent. That handler enables the model combo and loads its items, so
+            // they are cleared before being added here.
             this.brandNameCombo.SelectedItem = sourceString[5];
 
+            this.modelNameCombo.Items.Clear();
             foreach (var item in Configurations.con.BrandList[sourceString[5]])
             {
                 this.modelNameCombo.Items.Add(item);
@@ -72,6 +74,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                 || string.IsNullOrEmpty(this.sourceIPAddressText.Text)
                 || string.IsNullOrEmpty(this.sourcePortNumberText.Text)
                 || string.IsNullOrEmpty(this.macAddressText.Text)
+                || !this.macAddressText.MaskCompleted
                 || string.IsNullOrEmpty(this.brandNameCombo.Text)
                 || string.IsNullOrEmpty(this.modelNameCombo.Text))
             {
