@@ -98,7 +98,7 @@ namespace LMANHelper
                 return Disk_No.Trim();
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 return "";
             }
