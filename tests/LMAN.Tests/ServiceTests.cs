@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.ServiceProcess;
 using System.Threading;
-using System.Threading.Tasks;
 using Xunit;
 
 public class ServiceTests
@@ -42,7 +41,9 @@ public class ServiceTests
         Process.Start(new ProcessStartInfo("sc", "create Broken binPath= \"" + Path.Combine(TestEnv.Bin, "Broken.exe") + "\"") { UseShellExecute = false }).WaitForExit();
         File.WriteAllText(Path.Combine(TestEnv.State, "Broken"), "#!/bin/sh\nexit 1\n");
         Process.Start("chmod", "+x " + Path.Combine(TestEnv.State, "Broken")).WaitForExit();
-        Assert.True(Task.Run(() => Helper.startService("Broken")).Wait(50000));
+        Thread start = new Thread(() => Helper.startService("Broken")) { IsBackground = true };
+        start.Start();
+        Assert.True(start.Join(50000));
         Assert.Contains("TimeoutException", TestEnv.Log());
         Helper.deleteService("Broken");
     }
