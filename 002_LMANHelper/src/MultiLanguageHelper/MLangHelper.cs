@@ -49,7 +49,7 @@ namespace LMANHelper.MultiLanguageHelper
                 {
                     case "tr":
                         navigator.MoveToChild("root", "");
-                        // MoveToChild leaves the navigator in place when a node is missing, so an
+                        // MoveToChild leaves the navigator in place when a node is missing; an
                         // unknown key returns null rather than the text of an outer node.
                         if (!navigator.MoveToChild(str, "")) return null;
                         navigator.MoveToChild("tr", "");
