@@ -80,7 +80,7 @@ namespace LMAN.MenuForms.Setup.LAN
 
                 // A client step that saved and closed leaves the server port unchanged, so nothing
                 // more happens here.
-                portNumber = Int32.Parse(serverPortNumberText.Text.Trim());
+                portNumber = serverPortNumber;
 
                 if (portNumber != configParams.UIServer.Port)
                 {
