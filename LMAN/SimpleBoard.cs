@@ -32,7 +32,7 @@ namespace LMAN
         /// This is a 10-second heartbeat. It only starts in StartAction and stops in StopAction and
         /// on closing.
         /// </summary>
-        private System.Timers.Timer hearthBeatTimer = new System.Timers.Timer(10000);
+        private System.Timers.Timer heartBeatTimer = new System.Timers.Timer(10000);
         private System.Timers.Timer checkTimerDay = new System.Timers.Timer(86400000);
         private System.Timers.Timer checkTimer = new System.Timers.Timer(600000);
 
@@ -103,8 +103,8 @@ namespace LMAN
 
             udpForClient.StartReceive();
 
-            hearthBeatTimer.Elapsed += new ElapsedEventHandler(HeartBeatTimer_Elapsed);
-            hearthBeatTimer.AutoReset = true;
+            heartBeatTimer.Elapsed += new ElapsedEventHandler(HeartBeatTimer_Elapsed);
+            heartBeatTimer.AutoReset = true;
             TopMost = false;
 
             checkTimer.Elapsed += CheckTimer_Elapsed;
@@ -186,12 +186,11 @@ namespace LMAN
 
         private void UdpForClient_AuditMessageReceived(object sender, byte[] e)
         {
-            byte[] rawdata = e;
             // Only audit packets with 0x01 at index 5 go on to MAC confirmation; all others are
             // ignored here. The array must hold at least 6 bytes.
-            if (rawdata[5] == (byte)0x01)
+            if (e[5] == 0x01)
             {
-                AuditMessageMACConfirmation(rawdata);
+                AuditMessageMACConfirmation(e);
             }
         }
 
@@ -202,14 +201,14 @@ namespace LMAN
                 List<String> result = udpForClient.parser.Parse_MACConfirmation(rawData);
                 if (result != null)
                 {
-                    bool iWannaShow = false;
+                    bool showWarning = false;
                     foreach (String res in result)
                     {
                         // The check ignores case. Only the first result containing "false" is
                         // handled, because of the break below.
                         if (res.ToLower().Contains("false"))
                         {
-                            iWannaShow = true;
+                            showWarning = true;
 
                             // The part before the first "|" is taken as the MAC address. It is
                             // matched against each source's MACAddress, trimmed and
@@ -229,7 +228,7 @@ namespace LMAN
                     }
                     // This clears the label only when it is showing the MAC warning, so a warning
                     // from another source, such as NoSourceFind, stays up.
-                    if (!iWannaShow)
+                    if (!showWarning)
                     {
                         if (!string.IsNullOrWhiteSpace(this.serviceStatusLabel.Text))
                         {
@@ -252,7 +251,7 @@ namespace LMAN
 
         private void HeartBeatTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            udpForClient.SendHearthBeatMessage(Configurations.con.UIServer);
+            udpForClient.SendHeartBeatMessage(Configurations.con.UIServer);
         }
 
         private void UdpForClient_SyslogMessageReceived(object sender, StandartSyslog e)
@@ -315,8 +314,8 @@ namespace LMAN
             // The password prompt is shown only when StartupStatus is off.
             if (!Configurations.con.StartupStatus)
             {
-                LoginWithPassword f2 = new LoginWithPassword();
-                f2.ShowDialog();
+                LoginWithPassword loginForm = new LoginWithPassword();
+                loginForm.ShowDialog();
             }
             
             // This starts the 10-minute first check after the startup dialogs have closed.
@@ -386,7 +385,7 @@ namespace LMAN
 
             if (Helper.IsLMANServiceInstalled)
             {
-                hearthBeatTimer.Stop();
+                heartBeatTimer.Stop();
                 if (udpForClient != null)
                 {
                     udpForClient.SendClientDisconnectMessage(Configurations.con.UIServer);
@@ -496,14 +495,14 @@ namespace LMAN
 
             // After the timer starts, a connect and a first heartbeat are sent at once, so the
             // server does not wait 10 seconds for the first beat.
-            hearthBeatTimer.Enabled = true;
-            hearthBeatTimer.Start();
+            heartBeatTimer.Enabled = true;
+            heartBeatTimer.Start();
 
             udpForClient.StartReceive();
             Helper.ExecuteClientConnect();
             Helper.ExecuteHeartBeat();
             udpForClient.SendClientConnectMessage(Configurations.con.UIServer);
-            udpForClient.SendHearthBeatMessage(Configurations.con.UIServer);
+            udpForClient.SendHeartBeatMessage(Configurations.con.UIServer);
             startStopButton.Text = MLangHelper.GetTranslate("stop");
             Helper.isStarted = true;
         }
@@ -514,8 +513,8 @@ namespace LMAN
         /// </summary>
         private void StopAction()
         {
-            hearthBeatTimer.Enabled = false;
-            hearthBeatTimer.Stop();
+            heartBeatTimer.Enabled = false;
+            heartBeatTimer.Stop();
             Helper.ExecuteClientDisconnect();
             udpForClient.SendClientDisconnectMessage(Configurations.con.UIServer);
             startStopButton.Text = MLangHelper.GetTranslate("start");
@@ -524,9 +523,9 @@ namespace LMAN
 
         private void userSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            LMAN.MenuForms.UserSettings.UserSettings f = new LMAN.MenuForms.UserSettings.UserSettings();
-            f.LanguageChanged += Form_LanguageChanged;
-            f.ShowDialog();
+            LMAN.MenuForms.UserSettings.UserSettings userSettingsForm = new LMAN.MenuForms.UserSettings.UserSettings();
+            userSettingsForm.LanguageChanged += Form_LanguageChanged;
+            userSettingsForm.ShowDialog();
         }
 
         /// <summary>

@@ -132,12 +132,12 @@ namespace LMANHelper
         {
             if (File.Exists(ConfigFileNameAndPath))
             {
-                string x = ReadFileStream(ConfigFileNameAndPath);
-                string y = sec.DecryptFileString(x);
+                string encrypted = ReadFileStream(ConfigFileNameAndPath);
+                string json = sec.DecryptFileString(encrypted);
                 // An empty decrypt result keeps the current con instead of replacing it with null.
-                if (!string.IsNullOrEmpty(y))
+                if (!string.IsNullOrEmpty(json))
                 {
-                    con = JsonConvert.DeserializeObject<ConfigParameters>(y);
+                    con = JsonConvert.DeserializeObject<ConfigParameters>(json);
                 }
                 // Older files without this field deserialize to 0; 514 is the standard syslog UDP
                 // port and is written back so the file is repaired once.
@@ -173,18 +173,18 @@ namespace LMANHelper
         /// </summary>
         static string ReadFileStream(string filePathAndName)
         {
-            string x = "";
+            string content = "";
             try
             {
                 using (StreamReader sr = new StreamReader(Configurations.ConfigFileNameAndPath))
-                    x = sr.ReadToEnd();
+                    content = sr.ReadToEnd();
             }
             catch (Exception ex)
             {
                 Helper.LogIt(ex.ToString());
                
             }
-            return x;
+            return content;
         }
 
         public static string SerializeToJson()

@@ -57,7 +57,7 @@ namespace LMANService.LogWorker
             Send(MessageKinds.ClientConnect, server);
         }
 
-        public void SendHearthBeatMessage(ConfigParameters.IPAndPort server)
+        public void SendHeartBeatMessage(ConfigParameters.IPAndPort server)
         {
             Send(MessageKinds.HeartBeat, server);
         }

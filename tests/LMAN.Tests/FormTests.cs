@@ -130,10 +130,10 @@ public class FormTests
         {
             DestinationPathForm form = new DestinationPathForm();
             form.Show();
-            TestEnv.Get<Button>(form, "svnBtn").PerformClick();
+            TestEnv.Get<Button>(form, "saveButton").PerformClick();
             Assert.True(form.Visible);
             TestEnv.Get<TextBox>(form, "pathText").Text = "/srv/archives";
-            TestEnv.Get<Button>(form, "svnBtn").PerformClick();
+            TestEnv.Get<Button>(form, "saveButton").PerformClick();
             Assert.Equal("Folder Error: Please select a folder.\nSuccess: The destination folder has been saved.", dialogs.All);
             Assert.False(form.Visible);
         }

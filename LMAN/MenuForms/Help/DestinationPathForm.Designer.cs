@@ -8,7 +8,7 @@ namespace LMAN.MenuForms.Help
         private IContainer components;
         private TextBox pathText;
         private Button folderSelect;
-        private Button svnBtn;
+        private Button saveButton;
         private Label pathLabel;
 
         protected override void Dispose(bool disposing)
@@ -24,7 +24,7 @@ namespace LMAN.MenuForms.Help
         {
             this.pathText = new TextBox();
             this.folderSelect = new Button();
-            this.svnBtn = new Button();
+            this.saveButton = new Button();
             this.pathLabel = new Label();
             this.SuspendLayout();
 
@@ -41,13 +41,13 @@ namespace LMAN.MenuForms.Help
             this.folderSelect.Text = "Select";
             this.folderSelect.UseVisualStyleBackColor = true;
             this.folderSelect.Click += new System.EventHandler(this.folderSelect_Click);
-            this.svnBtn.Location = new System.Drawing.Point(525, 47);
-            this.svnBtn.Name = "svnBtn";
-            this.svnBtn.Size = new System.Drawing.Size(105, 25);
-            this.svnBtn.TabIndex = 2;
-            this.svnBtn.Text = "Save";
-            this.svnBtn.UseVisualStyleBackColor = true;
-            this.svnBtn.Click += new System.EventHandler(this.svnBtn_Click);
+            this.saveButton.Location = new System.Drawing.Point(525, 47);
+            this.saveButton.Name = "saveButton";
+            this.saveButton.Size = new System.Drawing.Size(105, 25);
+            this.saveButton.TabIndex = 2;
+            this.saveButton.Text = "Save";
+            this.saveButton.UseVisualStyleBackColor = true;
+            this.saveButton.Click += new System.EventHandler(this.saveButton_Click);
             this.pathLabel.AutoSize = true;
             this.pathLabel.Location = new System.Drawing.Point(12, 48);
             this.pathLabel.Name = "pathLabel";
@@ -59,7 +59,7 @@ namespace LMAN.MenuForms.Help
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(648, 80);
             this.Controls.Add(this.pathLabel);
-            this.Controls.Add(this.svnBtn);
+            this.Controls.Add(this.saveButton);
             this.Controls.Add(this.folderSelect);
             this.Controls.Add(this.pathText);
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;

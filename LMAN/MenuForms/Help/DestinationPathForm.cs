@@ -18,7 +18,7 @@ namespace LMAN.MenuForms.Help
         {
             this.Text = MLangHelper.GetTranslate("Destinationboard_FolderSelected");
             this.folderSelect.Text = MLangHelper.GetTranslate("Destinationboard_FolderSelected");
-            this.svnBtn.Text = MLangHelper.GetTranslate("LANForm_buttonSave");
+            this.saveButton.Text = MLangHelper.GetTranslate("LANForm_buttonSave");
         }
 
         private void folderSelect_Click(object sender, EventArgs e)
@@ -33,7 +33,7 @@ namespace LMAN.MenuForms.Help
             }
         }
 
-        private void svnBtn_Click(object sender, EventArgs e)
+        private void saveButton_Click(object sender, EventArgs e)
         {
             // The text box is disabled, so it is only filled by the folder dialog.
             if (string.IsNullOrEmpty(pathText.Text))

@@ -126,29 +126,18 @@ namespace LMAN.MenuForms.Setup
                 serverInfo.Add(item.Text);
             // The edit form receives configParams by ref and can raise RemoveSelected or
             // AddNewSourceEvent.
-            EditSelectedSourceForm f = new EditSelectedSourceForm(serverInfo, ref configParams);
-            f.RemoveSelected += EditSelectedServerForm_RemoveSelected;
-            f.AddNewSourceEvent += Add_AddNewSourceEventHandler;
-            f.ShowDialog();
+            EditSelectedSourceForm editForm = new EditSelectedSourceForm(serverInfo, ref configParams);
+            editForm.RemoveSelected += EditSelectedSourceForm_RemoveSelected;
+            editForm.AddNewSourceEvent += Add_AddNewSourceEventHandler;
+            editForm.ShowDialog();
         }
 
         /// <summary>
         /// Removes the selected row and its entry at the same index. The selection must still exist
         /// when this event is raised.
         /// </summary>
-        private void EditSelectedServerForm_RemoveSelected(object sender, EventArgs e)
+        private void EditSelectedSourceForm_RemoveSelected(object sender, EventArgs e)
         {
-            IPAndPort tmpAddr = new IPAndPort();
-
-            tmpAddr.ServerName = sourceListView.SelectedItems[0].SubItems[0].Text;
-            tmpAddr.ServerDescription = sourceListView.SelectedItems[0].SubItems[1].Text;
-            tmpAddr.IPAddress = sourceListView.SelectedItems[0].SubItems[2].Text;
-            // Convert.ToInt32 throws on text that is not a whole number.
-            tmpAddr.Port = Convert.ToInt32(sourceListView.SelectedItems[0].SubItems[3].Text);
-            tmpAddr.MACAddress = sourceListView.SelectedItems[0].SubItems[4].Text;
-            tmpAddr.ServerBrand = sourceListView.SelectedItems[0].SubItems[5].Text;
-            tmpAddr.ServerBrandModel = sourceListView.SelectedItems[0].SubItems[6].Text;
-
             configParams.SourcesToListen.RemoveAt(sourceListView.SelectedIndices[0]);
             sourceListView.SelectedItems[0].Remove();
         }

@@ -40,7 +40,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords {
 
         #region Events
 
-        private void addNewServerButton_Click(object sender, EventArgs e) {
+        private void addNewSourceButton_Click(object sender, EventArgs e) {
             // Every field is required, and a name or description of spaces counts as empty. The MAC
             // box uses ExcludePromptAndLiterals, so an untouched mask yields empty text, and a
             // partly filled mask is refused too. The port box is disabled but preset, so its
@@ -231,7 +231,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords {
             addNewSourceButton.TabIndex = 7;
             addNewSourceButton.Text = "Add New Source";
             addNewSourceButton.UseVisualStyleBackColor = true;
-            addNewSourceButton.Click += addNewServerButton_Click;
+            addNewSourceButton.Click += addNewSourceButton_Click;
 
             sourceMacAddressLabel.AutoSize = true;
             sourceMacAddressLabel.Location = new Point(12, 163);
