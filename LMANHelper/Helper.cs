@@ -106,16 +106,16 @@ namespace LMANHelper
         }
         public static void ExecuteClientConnect()
         {
-            // Custom service commands must be in 128–255; these map to 200, 202 and 201.
-            ExecuteCommandOnService(128 + 72);
+            // Custom service commands must be in 128–255.
+            ExecuteCommandOnService(200);
         }
         public static void ExecuteClientDisconnect()
         {
-            ExecuteCommandOnService(128 + 74);
+            ExecuteCommandOnService(202);
         }
         public static void ExecuteHeartBeat()
         {
-            ExecuteCommandOnService(128 + 73);
+            ExecuteCommandOnService(201);
         }
         public static void RestartLMANService()
         {
@@ -193,7 +193,7 @@ namespace LMANHelper
                             // Strips the last 11 characters of ImagePath to get the folder; this
                             // assumes the value ends in a file name of that exact length and is
                             // not quoted.
-                            result = path = path.Remove(path.Length - 11);
+                            result = path.Remove(path.Length - 11);
 
                         }
                     }
@@ -565,7 +565,6 @@ namespace LMANHelper
         public static bool VerifyMd5Hash(MD5 md5Hash, string input, string hash)
         {
             // Hash the input.
-            MD5 md5Hash2 = MD5.Create();
             string hashOfInput = GetMd5Hash(input);
             // Comparison ignores case, so upper-case hex hashes also match; the md5Hash argument
             // is not used.

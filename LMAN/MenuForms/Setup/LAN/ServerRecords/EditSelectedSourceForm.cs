@@ -83,7 +83,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                 MLangHelper.GetTranslate("Error"),
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_emptyError")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_emptyError"));
                 return;
             }
 
@@ -93,7 +93,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_sourceNameLengthError")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_sourceNameLengthError"));
                 return;
             }
 
@@ -103,7 +103,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_sourceDescNameLengthError")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_sourceDescNameLengthError"));
                 return;
             }
 
@@ -117,7 +117,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_ipAddressNotValid")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_ipAddressNotValid"));
                 return;
             }
 
@@ -135,7 +135,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_invalidSourcePort")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_invalidSourcePort"));
                 return;
             }
 
@@ -146,7 +146,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_invalidSourcePort")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_invalidSourcePort"));
                 return;
             }
 
@@ -157,7 +157,7 @@ namespace LMAN.MenuForms.Setup.LAN.ServerRecords
                                       MLangHelper.GetTranslate("Error"),
                                       MessageBoxButtons.OK,
                                       MessageBoxIcon.Error);
-                Helper.LogIt($"{MLangHelper.GetTranslate("AddNewSourceForm_portUsingViaInterface")}");
+                Helper.LogIt(MLangHelper.GetTranslate("AddNewSourceForm_portUsingViaInterface"));
                 return;
             }
 
